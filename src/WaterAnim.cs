@@ -11,9 +11,7 @@ public class WaterAnim : MonoBehaviour {
 	public float multiplier = 0.025f;
 	// Use this for initialization
 	void Start () {
-		GameObject theGameEngine;
-		theGameEngine = GameObject.Find("GameEngine");
-		gameEngine = theGameEngine.GetComponent<GameEngine>();
+		gameEngine = GameObject.Find("GameEngine").GetComponent<GameEngine>();
 		combinedSpeed = gameEngine.CombinedSpeed();
 		isSlow = false;
 	}
